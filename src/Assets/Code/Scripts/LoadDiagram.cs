@@ -1,0 +1,138 @@
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+namespace Assets.Code.Scripts
+{
+    public class LoadDiagram
+    {
+        public static Dictionary<decimal, float> diagramaCarga = new Dictionary<decimal, float>();
+
+        static LoadDiagram()
+        {
+            diagramaCarga.Add(0.0M, 4.4F);
+            diagramaCarga.Add(0.2M, 4.4F);
+            diagramaCarga.Add(0.4M, 4.2F);
+            diagramaCarga.Add(0.6M, 4.2F);
+            diagramaCarga.Add(0.8M, 4F);
+            diagramaCarga.Add(1.0M, 4F);
+            diagramaCarga.Add(1.2M, 3.9F);
+            diagramaCarga.Add(1.4M, 3.8F);
+            diagramaCarga.Add(1.6M, 3.8F);
+            diagramaCarga.Add(1.8M, 3.7F);
+            diagramaCarga.Add(2.0M, 3.6F);
+            diagramaCarga.Add(2.2M, 3.6F);
+            diagramaCarga.Add(2.4M, 3.5F);
+            diagramaCarga.Add(2.6M, 3.5F);
+            diagramaCarga.Add(2.8M, 3.4F);
+            diagramaCarga.Add(3.0M, 3.4F);
+            diagramaCarga.Add(3.2M, 3.4F);
+            diagramaCarga.Add(3.4M, 3.3F);
+            diagramaCarga.Add(3.6M, 3.3F);
+            diagramaCarga.Add(3.8M, 3.2F);
+            diagramaCarga.Add(4.0M, 3.2F);
+            diagramaCarga.Add(4.2M, 3.2F);
+            diagramaCarga.Add(4.4M, 3.1F);
+            diagramaCarga.Add(4.6M, 3.1F);
+            diagramaCarga.Add(4.8M, 3F);
+            diagramaCarga.Add(5.0M, 3F);
+            diagramaCarga.Add(5.2M, 3F);
+            diagramaCarga.Add(5.4M, 3F);
+            diagramaCarga.Add(5.6M, 3F);
+            diagramaCarga.Add(5.8M, 3F);
+            diagramaCarga.Add(6.0M, 3F);
+            diagramaCarga.Add(6.2M, 3.1F);
+            diagramaCarga.Add(6.4M, 3.1F);
+            diagramaCarga.Add(6.6M, 3.2F);
+            diagramaCarga.Add(6.8M, 3.2F);
+            diagramaCarga.Add(7.0M, 3.3F);
+            diagramaCarga.Add(7.2M, 3.3F);
+            diagramaCarga.Add(7.4M, 3.4F);
+            diagramaCarga.Add(7.6M, 3.4F);
+            diagramaCarga.Add(7.8M, 3.5F);
+            diagramaCarga.Add(8.0M, 3.5F);
+            diagramaCarga.Add(8.2M, 3.7F);
+            diagramaCarga.Add(8.4M, 3.9F);
+            diagramaCarga.Add(8.6M, 4.1F);
+            diagramaCarga.Add(8.8M, 4.3F);
+            diagramaCarga.Add(9.0M, 4.5F);
+            diagramaCarga.Add(9.2M, 4.6F);
+            diagramaCarga.Add(9.4M, 4.7F);
+            diagramaCarga.Add(9.6M, 4.8F);
+            diagramaCarga.Add(9.8M, 4.9F);
+            diagramaCarga.Add(10.0M, 5F);
+            diagramaCarga.Add(10.2M, 5.1F);
+            diagramaCarga.Add(10.4M, 5.2F);
+            diagramaCarga.Add(10.6M, 5.3F);
+            diagramaCarga.Add(10.8M, 5.4F);
+            diagramaCarga.Add(11.0M, 5.5F);
+            diagramaCarga.Add(11.2M, 5.5F);
+            diagramaCarga.Add(11.4M, 5.6F);
+            diagramaCarga.Add(11.6M, 5.6F);
+            diagramaCarga.Add(11.8M, 5.7F);
+            diagramaCarga.Add(12.0M, 5.7F);
+            diagramaCarga.Add(12.2M, 5.7F);
+            diagramaCarga.Add(12.4M, 5.6F);
+            diagramaCarga.Add(12.6M, 5.6F);
+            diagramaCarga.Add(12.8M, 5.5F);
+            diagramaCarga.Add(13.0M, 5.5F);
+            diagramaCarga.Add(13.2M, 5.5F);
+            diagramaCarga.Add(13.4M, 5.6F);
+            diagramaCarga.Add(13.6M, 5.6F);
+            diagramaCarga.Add(13.8M, 5.7F);
+            diagramaCarga.Add(14.0M, 5.7F);
+            diagramaCarga.Add(14.2M, 5.7F);
+            diagramaCarga.Add(14.4M, 5.7F);
+            diagramaCarga.Add(14.6M, 5.8F);
+            diagramaCarga.Add(14.8M, 5.8F);
+            diagramaCarga.Add(15.0M, 5.8F);
+            diagramaCarga.Add(15.2M, 5.8F);
+            diagramaCarga.Add(15.4M, 5.7F);
+            diagramaCarga.Add(15.6M, 5.7F);
+            diagramaCarga.Add(15.8M, 5.6F);
+            diagramaCarga.Add(16.0M, 5.6F);
+            diagramaCarga.Add(16.2M, 5.6F);
+            diagramaCarga.Add(16.4M, 5.6F);
+            diagramaCarga.Add(16.6M, 5.6F);
+            diagramaCarga.Add(16.8M, 5.6F);
+            diagramaCarga.Add(17.0M, 5.6F);
+            diagramaCarga.Add(17.2M, 5.6F);
+            diagramaCarga.Add(17.4M, 5.6F);
+            diagramaCarga.Add(17.6M, 5.7F);
+            diagramaCarga.Add(17.8M, 5.7F);
+            diagramaCarga.Add(18.0M, 5.7F);
+            diagramaCarga.Add(18.2M, 5.9F);
+            diagramaCarga.Add(18.4M, 6.1F);
+            diagramaCarga.Add(18.6M, 6.3F);
+            diagramaCarga.Add(18.8M, 6.3F);
+            diagramaCarga.Add(19.0M, 6.5F);
+            diagramaCarga.Add(19.2M, 6.5F);
+            diagramaCarga.Add(19.4M, 6.5F);
+            diagramaCarga.Add(19.6M, 6.5F);
+            diagramaCarga.Add(19.8M, 6.5F);
+            diagramaCarga.Add(20.0M, 6.5F);
+            diagramaCarga.Add(20.2M, 6.4F);
+            diagramaCarga.Add(20.4M, 6.4F);
+            diagramaCarga.Add(20.6M, 6.3F);
+            diagramaCarga.Add(20.8M, 6.3F);
+            diagramaCarga.Add(21.0M, 6.3F);
+            diagramaCarga.Add(21.2M, 6.2F);
+            diagramaCarga.Add(21.4M, 6F);
+            diagramaCarga.Add(21.6M, 6F);
+            diagramaCarga.Add(21.8M, 5.8F);
+            diagramaCarga.Add(22.0M, 5.8F);
+            diagramaCarga.Add(22.2M, 5.5F);
+            diagramaCarga.Add(22.4M, 5.4F);
+            diagramaCarga.Add(22.6M, 5.2F);
+            diagramaCarga.Add(22.8M, 5.2F);
+            diagramaCarga.Add(23.0M, 4.9F);
+            diagramaCarga.Add(23.2M, 4.9F);
+            diagramaCarga.Add(23.4M, 4.8F);
+            diagramaCarga.Add(23.6M, 4.6F);
+            diagramaCarga.Add(23.8M, 4.6F);
+            diagramaCarga.Add(24.0M, 4.5F);
+        }
+
+
+    }
+}

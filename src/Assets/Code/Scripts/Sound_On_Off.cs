@@ -1,0 +1,55 @@
+/*
+ * Mutes or unmutes all audio through AudioListener.volume and swaps the on and off icons. The
+ * choice is kept in the PlayerPrefs key Muted, where 0 means unmuted and any other value means
+ * muted.
+ */
+using UnityEngine;
+
+namespace Assets.Code.Scripts
+{
+    /// <summary>
+    /// Responsible for toggling sound on and off.
+    /// </summary>
+    public class Sound_On_Off : MonoBehaviour
+    {
+        public GameObject audioOnIcon;
+        public GameObject audioOffIcon;
+
+        public void Start()
+        {
+            // Start applies the stored state first and then stores 0 without reapplying it. Audio
+            // and icons follow the old value while the key now reads as unmuted.
+            SetSoundState();
+            PlayerPrefs.SetInt("Muted", 0);
+        }
+
+        public void ToggleSound()
+        {
+            // Flips 0 to 1 and any other value to 0, then applies the result.
+            if (PlayerPrefs.GetInt("Muted", 0) == 0)
+                PlayerPrefs.SetInt("Muted", 1);
+            else
+                PlayerPrefs.SetInt("Muted", 0);
+
+            SetSoundState();
+        }
+
+        private void SetSoundState()
+        {
+            if (PlayerPrefs.GetInt("Muted", 0) == 0)
+            {
+                AudioListener.volume = 1;
+                audioOnIcon.SetActive(true);
+                audioOffIcon.SetActive(false);
+            }
+            else
+            {
+                AudioListener.volume = 0;
+                audioOnIcon.SetActive(false);
+                audioOffIcon.SetActive(true);
+            }
+        }
+    }
+   
+   
+}
