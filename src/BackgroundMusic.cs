@@ -57,12 +57,12 @@ public class BackgroundMusic : MonoBehaviour
             i = 2;
 
         }
-        if (GridPower.k == 2 & j == 1)
+        if (GridState.i == 1 & j == 1)
         {
             music2.Stop();
             j = 2;
         }
-        if (GridPower.k == 1 & j == 2)
+        if (GridState.i == 0 & j == 2)
         {
             Invoke("playmusic2", 1.5f);
             j = 1;

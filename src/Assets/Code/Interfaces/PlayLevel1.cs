@@ -61,7 +61,7 @@ namespace Assets.Code.Interfaces
         /// <summary>
         /// Allows to set the screen resolution and reset player prefs
         /// </summary>
-        public void awake()
+        public void Awake()
         {
             // Clears every stored PlayerPrefs key, including Muted, which Sound_On_Off reads. It
             // then requests a 366x768 windowed screen.

@@ -224,7 +224,7 @@ namespace Assets.Code.Interfaces
 
             }
 
-            else if (StateManager.activeState is LostState)
+            if (StateManager.activeState is LostState)
             {
                 tipMoneyImage.enabled = false;
                 tipMoneyText.enabled = false;
