@@ -124,7 +124,7 @@ namespace Example
                 {
                     screen.Write("  sprite " + image.sprite.name);
                 }
-                if (image != null && image.fillAmount != 1)
+                if (image != null)
                 {
                     screen.Write($"  fill {image.fillAmount:0.###}");
                 }

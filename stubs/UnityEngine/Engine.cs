@@ -34,7 +34,7 @@ namespace UnityEngine
         static Dictionary<(MonoBehaviour, string, long, long), Call> queued = new Dictionary<(MonoBehaviour, string, long, long), Call>();
         static long order;
         // The scaled clock, in microseconds, so that invokes due at the same time are; an invoke made
-        // by an invoked method counts from the time that method was due, as if frames were endless.
+        // by an invoked method counts from the time that method was due, as if frames were infinitely short.
         static long clock;
         static long now;
         static Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();

@@ -6,7 +6,7 @@ namespace UnityEngine
 {
     public class Object
     {
-        public virtual string name { get; set; }
+        public string name { get; set; }
     }
 
     public class Sprite : Object
@@ -20,12 +20,6 @@ namespace UnityEngine
         public Transform transform
         {
             get { return gameObject.transform; }
-        }
-
-        public override string name
-        {
-            get { return gameObject.name; }
-            set { gameObject.name = value; }
         }
 
         public T GetComponent<T>() where T : Component

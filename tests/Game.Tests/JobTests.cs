@@ -73,14 +73,14 @@ namespace Game.Tests
             New();
             Tutorial();
             Do("click hydroBackgroundChange.turbine2", "wait 0.1");
-            Assert.Equal("hydroBackgroundChange.turbine2  sprite hydroBackgroundChange.on", Shown("hydroBackgroundChange.turbine2"));
+            Assert.Equal("hydroBackgroundChange.turbine2  sprite hydroBackgroundChange.on  fill 1", Shown("hydroBackgroundChange.turbine2"));
             Assert.Equal("PlayLevel1.energyProduction  \"18\"", Shown("PlayLevel1.energyProduction"));
             Do("click hydroBackgroundChange.turbine3", "wait 10");
             var drained = WaterLevelBar.wlevel;
             Assert.InRange(drained, 34.1f, 34.3f);
 
             Do("click hydroBackgroundChange.turbine1", "click hydroBackgroundChange.turbine3", "wait 5");
-            Assert.Equal("hydroBackgroundChange.turbine1  sprite hydroBackgroundChange.off", Shown("hydroBackgroundChange.turbine1"));
+            Assert.Equal("hydroBackgroundChange.turbine1  sprite hydroBackgroundChange.off  fill 1", Shown("hydroBackgroundChange.turbine1"));
             Assert.Equal("PlayLevel1.energyProduction  \"3\"", Shown("PlayLevel1.energyProduction"));
             Assert.True(WaterLevelBar.wlevel > drained);
         }
@@ -185,13 +185,13 @@ namespace Game.Tests
             Do("click hydroBackgroundChange.turbine2", "click hydroBackgroundChange.turbine3", "wait 31",
                 "click coalthermoelectricUnlock.unlockCoal", "wait 0.1", "click thermoBackgroundChange.turbine1", "wait 10");
             Assert.Equal(50, thermoPowerControlPanel.temperature1);
-            Assert.Equal("thermoBackgroundChange.turbine1  sprite thermoBackgroundChange.hold", Shown("thermoBackgroundChange.turbine1"));
+            Assert.Equal("thermoBackgroundChange.turbine1  sprite thermoBackgroundChange.hold  fill 1", Shown("thermoBackgroundChange.turbine1"));
             Assert.Equal("TemperatureBar1.temperatureBar1  fill 0.5", Shown("TemperatureBar1.temperatureBar1"));
             Assert.Equal("PlayLevel1.energyProduction  \"21\"", Shown("PlayLevel1.energyProduction"));
             Assert.Equal(35m - 100 * 0.04m, ThermoElectric.quota);
 
             Do("wait 10.2");
-            Assert.Equal("thermoBackgroundChange.turbine1  sprite thermoBackgroundChange.on", Shown("thermoBackgroundChange.turbine1"));
+            Assert.Equal("thermoBackgroundChange.turbine1  sprite thermoBackgroundChange.on  fill 1", Shown("thermoBackgroundChange.turbine1"));
             Assert.Equal("PlayLevel1.energyProduction  \"31\"", Shown("PlayLevel1.energyProduction"));
             Do("click thermoBackgroundChange.turbine1", "wait 1");
             Assert.Equal(98, thermoPowerControlPanel.temperature1);
@@ -273,10 +273,10 @@ namespace Game.Tests
             Assert.NotNull(Shown("biomassBackgroundChange.Tower1"));
             Assert.NotNull(Shown("biomassBackgroundChange.Control_panel"));
             Assert.Null(Shown("biomassBackgroundChange.Tower2"));
-            Assert.Equal("biomassBackgroundChange.turbine1  sprite biomassBackgroundChange.hold", Shown("biomassBackgroundChange.turbine1"));
+            Assert.Equal("biomassBackgroundChange.turbine1  sprite biomassBackgroundChange.hold  fill 1", Shown("biomassBackgroundChange.turbine1"));
             var production = EnergyProductionManager.producedEnergy;
             Do("wait 20");
-            Assert.Equal("biomassBackgroundChange.turbine1  sprite biomassBackgroundChange.on", Shown("biomassBackgroundChange.turbine1"));
+            Assert.Equal("biomassBackgroundChange.turbine1  sprite biomassBackgroundChange.on  fill 1", Shown("biomassBackgroundChange.turbine1"));
             Assert.Equal(production + 6, EnergyProductionManager.producedEnergy);
             Assert.True(BiomassThermoelectric.quota < 35);
         }
@@ -308,10 +308,10 @@ namespace Game.Tests
 
             Assert.Equal(14, Time.timeScale);
             Assert.Equal(14.1f, Time.timeSinceLevelLoad, 0.01f);
-            Assert.Equal("SpeedIncrease.speed  sprite SpeedIncrease.on", Shown("SpeedIncrease.speed"));
+            Assert.Equal("SpeedIncrease.speed  sprite SpeedIncrease.on  fill 1", Shown("SpeedIncrease.speed"));
             Do("release SpeedIncrease.speed");
             Assert.Equal(1, Time.timeScale);
-            Assert.Equal("SpeedIncrease.speed  sprite SpeedIncrease.off", Shown("SpeedIncrease.speed"));
+            Assert.Equal("SpeedIncrease.speed  sprite SpeedIncrease.off  fill 1", Shown("SpeedIncrease.speed"));
         }
 
         [Fact]
@@ -406,7 +406,7 @@ namespace Game.Tests
             Do("wait 40");
             Assert.Null(Shown("Lights_manager.street_lights"));
             Do("wait 20");
-            Assert.Equal("Day_Night_Cycle", Shown("Day_Night_Cycle"));
+            Assert.Equal("Day_Night_Cycle  fill 1", Shown("Day_Night_Cycle"));
             Assert.Contains("  at ", Shown("CarPassing.car1_right"));
             Assert.Contains("  at ", Shown("Biomass_delivery.truck_right"));
         }

@@ -106,6 +106,18 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void In_the_tutorial_thermo_turbine_3_heats_every_frame()
+        {
+            New("scene3");
+            Do("wait 0.1", "click thermoBackgroundChange.turbine3", "wait 1");
+
+            Assert.Equal(50, thermoPowerControlPanel.temperature3);
+            Assert.Equal("thermoBackgroundChange.turbine3  sprite thermoBackgroundChange.hold  fill 1", Shown("thermoBackgroundChange.turbine3"));
+            Do("wait 1.1");
+            Assert.Equal("PlayLevel1.energyProduction  \"30\"", Shown("PlayLevel1.energyProduction"));
+        }
+
+        [Fact]
         public void Empty_water_turns_every_hydro_turbine_off()
         {
             New();
@@ -114,8 +126,8 @@ namespace Game.Tests
             HydroElectric.quota = 0.05m;
             Do("wait 1");
 
-            Assert.Equal("hydroBackgroundChange.turbine1  sprite hydroBackgroundChange.off", Shown("hydroBackgroundChange.turbine1"));
-            Assert.Equal("hydroBackgroundChange.turbine2  sprite hydroBackgroundChange.off", Shown("hydroBackgroundChange.turbine2"));
+            Assert.Equal("hydroBackgroundChange.turbine1  sprite hydroBackgroundChange.off  fill 1", Shown("hydroBackgroundChange.turbine1"));
+            Assert.Equal("hydroBackgroundChange.turbine2  sprite hydroBackgroundChange.off  fill 1", Shown("hydroBackgroundChange.turbine2"));
             Assert.Equal("PlayLevel1.energyProduction  \"0\"", Shown("PlayLevel1.energyProduction"));
         }
 
@@ -128,7 +140,7 @@ namespace Game.Tests
             ThermoElectric.quota = 0.05m;
             Do("wait 1");
 
-            Assert.Equal("thermoBackgroundChange.turbine1  sprite thermoBackgroundChange.off", Shown("thermoBackgroundChange.turbine1"));
+            Assert.Equal("thermoBackgroundChange.turbine1  sprite thermoBackgroundChange.off  fill 1", Shown("thermoBackgroundChange.turbine1"));
             Assert.Equal("PlayLevel1.energyProduction  \"15\"", Shown("PlayLevel1.energyProduction"));
         }
 
@@ -139,11 +151,11 @@ namespace Game.Tests
             Tutorial3();
             biomassUpgrade.turbinesnumber = 1;
             Do("wait 0.2", "click biomassBackgroundChange.turbine1", "wait 0.2");
-            Assert.Equal("biomassBackgroundChange.turbine1  sprite biomassBackgroundChange.hold", Shown("biomassBackgroundChange.turbine1"));
+            Assert.Equal("biomassBackgroundChange.turbine1  sprite biomassBackgroundChange.hold  fill 1", Shown("biomassBackgroundChange.turbine1"));
             BiomassThermoelectric.quota = 0.5m;
             Do("wait 0.2");
 
-            Assert.Equal("biomassBackgroundChange.turbine1  sprite biomassBackgroundChange.off", Shown("biomassBackgroundChange.turbine1"));
+            Assert.Equal("biomassBackgroundChange.turbine1  sprite biomassBackgroundChange.off  fill 1", Shown("biomassBackgroundChange.turbine1"));
         }
 
         [Fact]
