@@ -266,10 +266,12 @@ namespace Game.Tests
             {
                 Do("wait 2", "click BuyCoal.buyCoal");
             }
-            Do("click biomassUpgrade.upgrade", "wait 0.2", "click biomassBackgroundChange.turbine1", "wait 0.2");
+            var purse = Money.money;
+            Do("click biomassUpgrade.upgrade");
+            Assert.Equal(purse - 2000, Money.money);
+            Do("wait 0.2", "click biomassBackgroundChange.turbine1", "wait 0.2");
 
             Assert.Equal(1, biomassUpgrade.turbinesnumber);
-            Assert.True(Money.money < 250);
             Assert.NotNull(Shown("biomassBackgroundChange.Tower1"));
             Assert.NotNull(Shown("biomassBackgroundChange.Control_panel"));
             Assert.Null(Shown("biomassBackgroundChange.Tower2"));
