@@ -13,7 +13,7 @@ namespace Example
 
         public static void Main()
         {
-            Start();
+            Start("scene1");
             string line;
             while ((line = Console.ReadLine()) != null)
             {
@@ -21,10 +21,10 @@ namespace Example
             }
         }
 
-        public static void Start()
+        public static void Start(string level)
         {
             Levels.Register();
-            Engine.Load("scene1");
+            Engine.Load(level);
         }
 
         public static void Run(string line)

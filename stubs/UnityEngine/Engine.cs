@@ -71,7 +71,8 @@ namespace UnityEngine
             clock += Ticks(seconds * Time.timeScale);
             now = clock;
             Time.timeSinceLevelLoad = (float)(clock / 1e6);
-            foreach (var behaviour in Behaviours())
+            var behaviours = Behaviours();
+            foreach (var behaviour in behaviours)
             {
                 if (!behaviour.started)
                 {
@@ -79,7 +80,7 @@ namespace UnityEngine
                     Send(behaviour, "Start");
                 }
             }
-            foreach (var behaviour in Behaviours())
+            foreach (var behaviour in behaviours)
             {
                 if (behaviour.enabled && behaviour.gameObject.activeSelf)
                 {
@@ -109,7 +110,7 @@ namespace UnityEngine
                 }
             }
             now = clock;
-            foreach (var behaviour in Behaviours())
+            foreach (var behaviour in behaviours)
             {
                 Send(behaviour, "OnGUI");
             }

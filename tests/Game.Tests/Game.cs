@@ -50,15 +50,7 @@ namespace Game.Tests
             left = 0;
             output = new StringWriter();
             Console.SetOut(output);
-            if (level == "scene1")
-            {
-                Player.Start();
-            }
-            else
-            {
-                Levels.Register();
-                Engine.Load(level);
-            }
+            Player.Start(level);
         }
 
         // Runs the player's commands and returns what they printed.
