@@ -9,29 +9,21 @@ namespace UnityEngine
 {
     public static class Engine
     {
-        // Pending invokes of one method, due at the same time with the same period, run as one call
-        // that many times: ambulance starts a new repeating invoke every frame.
+        // A pending invoke of one method.
         internal class Call
         {
             public MonoBehaviour owner;
             public string method;
             public long due;
             public long period;
-            public int count = 1;
             public bool cancelled;
             public Action action;
-
-            public (MonoBehaviour, string, long, long) Key
-            {
-                get { return (owner, method, due, period); }
-            }
         }
 
         public static Dictionary<string, Action> levels = new Dictionary<string, Action>();
         internal static List<GameObject> objects = new List<GameObject>();
         internal static string pendingLevel;
         static PriorityQueue<Call, (long, long)> calls = new PriorityQueue<Call, (long, long)>();
-        static Dictionary<(MonoBehaviour, string, long, long), Call> queued = new Dictionary<(MonoBehaviour, string, long, long), Call>();
         static long order;
         // The scaled clock, in microseconds, so that invokes due at the same time are; an invoke made
         // by an invoked method counts from the time that method was due, as if frames were infinitely short.
@@ -54,7 +46,6 @@ namespace UnityEngine
         {
             objects = new List<GameObject>();
             calls.Clear();
-            queued.Clear();
             clock = 0;
             now = 0;
             Time.timeSinceLevelLoad = 0;
@@ -94,9 +85,7 @@ namespace UnityEngine
                 {
                     continue;
                 }
-                queued.Remove(call.Key);
                 call.owner.pending.Remove(call);
-                var count = call.count;
                 now = call.due;
                 if (call.period > 0)
                 {
@@ -104,10 +93,7 @@ namespace UnityEngine
                     Queue(call);
                 }
                 call.action ??= (Action)Method(call.owner, call.method).CreateDelegate(typeof(Action), call.owner);
-                for (; count > 0; count--)
-                {
-                    call.action();
-                }
+                call.action();
             }
             now = clock;
             foreach (var behaviour in behaviours)
@@ -129,12 +115,6 @@ namespace UnityEngine
 
         static void Queue(Call call)
         {
-            if (queued.TryGetValue(call.Key, out var same) && !same.cancelled)
-            {
-                same.count += call.count;
-                return;
-            }
-            queued[call.Key] = call;
             call.owner.pending.Add(call);
             calls.Enqueue(call, (call.due, order++));
         }

@@ -406,11 +406,17 @@ namespace Game.Tests
             Assert.True(Engine.Find("LoadGraph").transform.localPosition.x < graph);
             Assert.NotNull(Shown("ambulance.ambulance_car"));
             Do("wait 40");
+            Assert.InRange(Engine.Find("ambulance").transform.localPosition.x, 500f, 502f);
             Assert.Null(Shown("Lights_manager.street_lights"));
             Do("wait 20");
             Assert.Equal("Day_Night_Cycle  fill 1", Shown("Day_Night_Cycle"));
             Assert.Contains("  at ", Shown("CarPassing.car1_right"));
             Assert.Contains("  at ", Shown("Biomass_delivery.truck_right"));
+            Do("wait 30");
+            var truck = Engine.Find("Biomass_delivery.truck_left").transform.localPosition;
+            Do("wait 10");
+            Assert.StartsWith("PlayState", Look());
+            Assert.Equal(truck, Engine.Find("Biomass_delivery.truck_left").transform.localPosition);
         }
     }
 }

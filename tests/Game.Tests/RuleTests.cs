@@ -185,5 +185,30 @@ namespace Game.Tests
             Assert.Equal(0f, Hydrogen.hydrogenprod);
             Assert.Equal(1, GridState.i);
         }
+
+        [Fact]
+        public void The_car_and_the_truck_set_out_again_on_the_second_day_as_on_the_first()
+        {
+            New("scene3");
+            Tutorial3();
+            var car = new Vector3();
+            for (var second = 10; second <= 310; second += 10)
+            {
+                // Keeps the town patient, so the level runs on to the second day.
+                Popularity.pop = 1;
+                Do("wait 10");
+                if (second == 80)
+                {
+                    car = Engine.Find("CarPassing.car1_right").transform.localPosition;
+                }
+            }
+
+            Do("wait 5");
+            Assert.NotNull(Shown("Biomass_delivery.truck_right"));
+            Assert.Null(Shown("Biomass_delivery.truck_left"));
+            Do("wait 5");
+            Assert.Equal(10, TimeManager.gametime);
+            Assert.Equal(car, Engine.Find("CarPassing.car1_right").transform.localPosition);
+        }
     }
 }

@@ -29,6 +29,8 @@ namespace Assets.Code.Interfaces
             //Truck1 and truck 2 events
             if (TimeManager.gametimeDecimal == new decimal(90, 0, 0, false, 1) & k == 1)
             {
+                truck_right.enabled = true;
+                truck_left.enabled = false;
                 truck_right.transform.localPosition = new Vector3(1091 + i, 1123 - j, 0);
                 InvokeRepeating("truck_move_1", 0, 0.05f);
                 Invoke("truck_move_2", 9.2f);
@@ -57,14 +59,13 @@ namespace Assets.Code.Interfaces
             truck_left.enabled = true;
             truck_left.transform.localPosition = new Vector3(1411 + i, 963 - j, 0);
             InvokeRepeating("truck_move_3", 0, 0.05f);
+            Invoke("truck_move_4", 17);
         }
         void truck_move_3()
         {
             truck_left.transform.localPosition = new Vector3(1080 + i, 1114 - j, 0);
             i -= 1.8f;
             j += 0.87f;
-
-            Invoke("truck_move_4", 17);
         }
         void truck_move_4()
         {

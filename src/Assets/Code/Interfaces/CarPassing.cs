@@ -45,6 +45,7 @@ namespace Assets.Code.Interfaces
 
             if (TimeManager.gametimeDecimal == new decimal(230, 0, 0, false, 1) & k == 2)
             {
+                CancelInvoke("car_move_1");
                 k = 1;
                 i = 0;
                 j = 0;

@@ -38,7 +38,7 @@ namespace Assets.Code.PowerPlants
             {
                 if ((Level1_Stages.stage == 1 && TimeManager.gametime >= 4) || (Level1_Stages.stage > 1))
                 {
-                    if (Money.money >= upgradecost)
+                    if (Money.money >= upgradecost && panelsnumber < 8)
                         upgrade.interactable = true;
                     else
                         upgrade.interactable = false;

@@ -17,10 +17,9 @@ namespace Assets.Code.Scripts
 
         public void Start()
         {
-            // Start applies the stored state first and then stores 0 without reapplying it. Audio
-            // and icons follow the old value while the key now reads as unmuted.
-            SetSoundState();
+            // Start stores 0 and then applies it, so each level opens unmuted.
             PlayerPrefs.SetInt("Muted", 0);
+            SetSoundState();
         }
 
         public void ToggleSound()

@@ -37,6 +37,15 @@ namespace Assets.Code.Scripts
                 sound_state = false;
 
             }
+            else
+            {
+                AudioListener.volume = 1;
+
+                on.enabled = true;
+                off.enabled = false;
+
+                sound_state = true;
+            }
 
         }
 
