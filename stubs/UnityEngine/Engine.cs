@@ -25,7 +25,7 @@ namespace UnityEngine
         internal static string pendingLevel;
         static PriorityQueue<Call, (long, long)> calls = new PriorityQueue<Call, (long, long)>();
         static long order;
-        // The scaled clock, in microseconds, so that invokes due at the same time are; an invoke made
+        // The scaled clock, in whole microseconds, so that due times add up exactly; an invoke made
         // by an invoked method counts from the time that method was due, as if frames were infinitely short.
         static long clock;
         static long now;
