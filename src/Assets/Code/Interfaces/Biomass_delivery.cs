@@ -27,7 +27,7 @@ namespace Assets.Code.Interfaces
         void Update()
         {
             //Truck1 and truck 2 events
-            if (TimeManager.gametimeDecimal == new decimal(90, 0, 0, false, 1) & k == 1)
+            if (TimeManager.gametimeDecimal == 9.0M & k == 1)
             {
                 truck_right.enabled = true;
                 truck_left.enabled = false;
@@ -37,7 +37,7 @@ namespace Assets.Code.Interfaces
                 k = 2;
             }
 
-            if (TimeManager.gametimeDecimal == new decimal(230, 0, 0, false, 1) & k == 2)
+            if (TimeManager.gametimeDecimal == 23.0M & k == 2)
             {
                 k = 1;
                 i = 0;

@@ -35,7 +35,7 @@ namespace Assets.Code.Interfaces
         void Update()
         {
 
-            if (TimeManager.gametimeDecimal == new decimal(90, 0, 0, false, 1) & k == 1)
+            if (TimeManager.gametimeDecimal == 9.0M & k == 1)
             {
                 car1_right.enabled = true;
                 car1_right.transform.localPosition = new Vector3(-35, 531, 0);
@@ -43,7 +43,7 @@ namespace Assets.Code.Interfaces
                 k = 2;
             }
 
-            if (TimeManager.gametimeDecimal == new decimal(230, 0, 0, false, 1) & k == 2)
+            if (TimeManager.gametimeDecimal == 23.0M & k == 2)
             {
                 CancelInvoke("car_move_1");
                 k = 1;

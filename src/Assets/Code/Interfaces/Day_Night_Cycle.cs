@@ -30,7 +30,7 @@ namespace Assets.Code.Interfaces
         {
 
             //Night before sunrise
-            if (TimeManager.gametimeDecimal < new decimal(60, 0, 0, false, 1))
+            if (TimeManager.gametimeDecimal < 6.0M)
             {
                 daynightcolor = 0.3f;
                 opacity = 1.0f;
@@ -38,14 +38,14 @@ namespace Assets.Code.Interfaces
             }
 
             //Sunrise Event
-            else if (TimeManager.gametimeDecimal >= new decimal(60, 0, 0, false, 1) & TimeManager.gametimeDecimal <= new decimal(80, 0, 0, false, 1) & i == 0)
+            else if (TimeManager.gametimeDecimal >= 6.0M & TimeManager.gametimeDecimal <= 8.0M & i == 0)
             {
                 InvokeRepeating("sunshine", 0f, 0.1f);
                 i = 1;
             }
 
             //Keep it day
-            else if (TimeManager.gametimeDecimal > new decimal(80, 0, 0, false, 1) & TimeManager.gametimeDecimal < new decimal(190, 0, 0, false, 1))
+            else if (TimeManager.gametimeDecimal > 8.0M & TimeManager.gametimeDecimal < 19.0M)
             {
                 daynightcolor = 1.0f;
                 opacity = 1.0f;
@@ -53,14 +53,14 @@ namespace Assets.Code.Interfaces
             }
 
             //Sunset Event
-            else if (TimeManager.gametimeDecimal >= new decimal(190, 0, 0, false, 1) & TimeManager.gametimeDecimal <= new decimal(210, 0, 0, false, 1) & i == 1)
+            else if (TimeManager.gametimeDecimal >= 19.0M & TimeManager.gametimeDecimal <= 21.0M & i == 1)
             {
                 InvokeRepeating("sunset", 0f, 0.1f);
                 i = 0;
             }
 
             //Night Time
-            else if (TimeManager.gametimeDecimal > new decimal(210, 0, 0, false, 1) & TimeManager.gametimeDecimal < new decimal(240, 0, 0, false, 1))
+            else if (TimeManager.gametimeDecimal > 21.0M & TimeManager.gametimeDecimal < 24.0M)
             {
                 daynightcolor = 0.3f;
                 opacity = 1.0f;

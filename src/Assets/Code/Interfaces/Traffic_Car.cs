@@ -19,7 +19,7 @@ namespace Assets.Code.Interfaces
         void Update()
         {
 
-            if (TimeManager.gametimeDecimal == new decimal(90, 0, 0, false, 1) & k == 1)
+            if (TimeManager.gametimeDecimal == 9.0M & k == 1)
             {
                 car1 = new Traffic_Car.car();
                 k = 2;

@@ -22,7 +22,7 @@ namespace Assets.Code.Interfaces
         void Update()
         {
             //Crash event
-            if (TimeManager.gametimeDecimal >= new decimal(30, 0, 0, false, 1) & !ambulance_car.enabled)
+            if (TimeManager.gametimeDecimal >= 3.0M & !ambulance_car.enabled)
             {
                 ambulance_car.enabled = true;
                 InvokeRepeating("ambulance_movement1", 0.1f, 0.1f);

@@ -78,11 +78,11 @@ namespace Assets.Code.PowerPlants
             //startup fuel
             if (thermoBackgroundChange.turbine1_startup == 1 && thermoPowerControlPanel.temperature1 < 100)
             {
-                startup_fuel1 = new decimal(0.04);
+                startup_fuel1 = 0.04M;
             }
             else
             {
-                startup_fuel1 = new decimal(0.0);
+                startup_fuel1 = 0.0M;
 
 
             }
@@ -91,22 +91,22 @@ namespace Assets.Code.PowerPlants
 
             if (thermoBackgroundChange.turbine2_startup == 1 && thermoPowerControlPanel.temperature2 < 100)
             {
-                startup_fuel2 = new decimal(0.02);
+                startup_fuel2 = 0.02M;
             }
             else
             {
-                startup_fuel2 = new decimal(0.0);
+                startup_fuel2 = 0.0M;
 
 
             }
 
             if (thermoBackgroundChange.turbine3_startup == 1 && thermoPowerControlPanel.temperature3 < 100)
             {
-                startup_fuel3 = new decimal(0.02);
+                startup_fuel3 = 0.02M;
             }
             else
             {
-                startup_fuel3 = new decimal(0.0);
+                startup_fuel3 = 0.0M;
 
 
             }
