@@ -26,7 +26,7 @@ namespace Assets.Code.PowerPlants
                 solarprod = installedSolarPower.solarInstalledPower * (powerfactor);
             }
 
-            solarprod = (float)Math.Round((double) (float)solarprod, 0);
+            solarprod = (float)Math.Round(solarprod, 0);
 
             return solarprod;
         }

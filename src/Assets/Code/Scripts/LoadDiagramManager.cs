@@ -80,7 +80,7 @@ namespace Assets.Code.Scripts
 
 
                 loadDiagram = loadDiagram * 10;
-                loadDiagram = (float)Math.Round((float)loadDiagram, 1);
+                loadDiagram = (float)Math.Round(loadDiagram, 1);
             }
         }
         void load_increase1()

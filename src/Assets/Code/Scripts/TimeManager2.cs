@@ -66,7 +66,7 @@ namespace Assets.Code.Scripts
 
 
 
-            gametimedecimalraw = (decimal)headStart + (decimal)(Time.timeSinceLevelLoad / 10f);
+            gametimedecimalraw = headStart + (decimal)(Time.timeSinceLevelLoad / 10f);
             if (gametimedecimalraw > 24 * j)
             {
                 gametimedecimal = gametimedecimalraw - 24 * j;
