@@ -13,16 +13,14 @@ public class LoadEnergyBar : MonoBehaviour
 
     private void Update()
     {
-        Scene actualScene = SceneManager.GetActiveScene();
-        if (actualScene.name == "scene1")
+        if (SceneManager.GetActiveScene().name == "scene1")
         {
 
             loadpercentage = LoadDiagramManager.loadDiagram / 65f;
         }
         else
         {
-            Scene actualScene2 = SceneManager.GetActiveScene();
-            if (actualScene2.name == "scene3")
+            if (SceneManager.GetActiveScene().name == "scene3")
             {
 
                 loadpercentage = LoadDiagramManager.loadDiagram / 65f;

@@ -12,16 +12,14 @@ using UnityEngine.UI;
     void Start()
     {
 
-        Scene actualScene = SceneManager.GetActiveScene();
-        if (actualScene.name == "scene1")
+        if (SceneManager.GetActiveScene().name == "scene1")
         {
             money = 2850;
             InvokeRepeating("money_reward", 10, 10);
         }
         else
         {
-            Scene actualScene2 = SceneManager.GetActiveScene();
-            if (actualScene2.name == "scene3")
+            if (SceneManager.GetActiveScene().name == "scene3")
             {
                 money = 0;
                 InvokeRepeating("money_reward2", 10, 10);

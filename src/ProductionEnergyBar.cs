@@ -31,15 +31,13 @@ public class ProductionEnergyBar : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        Scene actualScene = SceneManager.GetActiveScene();
-        if (actualScene.name == "scene1")
+        if (SceneManager.GetActiveScene().name == "scene1")
         {
             energyProductionBar.fillAmount = (hydro.ControlPanel() + thermo.ControlPanel() + solar.ControlPanel()) / 65; // A barra de energia é calculada pela soma da energia produzida pelas centrais, dividida por 65.
         }
         else
         {
-            Scene actualScene2 = SceneManager.GetActiveScene();
-            if (actualScene2.name == "scene3")
+            if (SceneManager.GetActiveScene().name == "scene3")
             {
                 energyProductionBar.fillAmount = (hydro.ControlPanel() + thermo.ControlPanel() + solar.ControlPanel() + wind.ControlPanel() + bio.ControlPanel()) / 65;
             }

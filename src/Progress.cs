@@ -15,23 +15,19 @@ public class Progress : MonoBehaviour {
 
     void incrementProgress()
     {
-        Scene actualScene = SceneManager.GetActiveScene();
-        if (actualScene.name == "scene1")
+        if (SceneManager.GetActiveScene().name == "scene1")
         {
             progress += 0.000208M;
         }
-        Scene actualScene2 = SceneManager.GetActiveScene();
-        if (actualScene2.name == "scene2")
+        if (SceneManager.GetActiveScene().name == "scene2")
         {
             progress += 0.000769M;
         }
-        Scene actualScene3 = SceneManager.GetActiveScene();
-        if (actualScene3.name == "scene3")
+        if (SceneManager.GetActiveScene().name == "scene3")
         {
             progress += 0.000119M;
         }
-        Scene actualScene4 = SceneManager.GetActiveScene();
-        if (actualScene4.name == "scene4")
+        if (SceneManager.GetActiveScene().name == "scene4")
         {
             progress += 0.000435M;
         }

@@ -40,8 +40,7 @@ public class thermoPowerControlPanel : MonoBehaviour
         InvokeRepeating("ChangeTemperatureEverySecond3", 1f, 1f);
         toggleBool3.isOn = false;
 
-        Scene scene3 = SceneManager.GetActiveScene();
-        if (scene3.name == "scene1")
+        if (SceneManager.GetActiveScene().name == "scene1")
 
         {
             temperature1 = 0;

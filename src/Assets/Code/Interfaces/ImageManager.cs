@@ -366,9 +366,8 @@ namespace Assets.Code.Interfaces
 
             if (StateManager.activeState is PlayState)
             {
-                var activeScene = SceneManager.GetActiveScene();
 
-                if (activeScene.name == "scene3"  && biomassUpgrade.turbinesnumber == 1)
+                if (SceneManager.GetActiveScene().name == "scene3"  && biomassUpgrade.turbinesnumber == 1)
                 {
                     if (TimeManager2.gametime1 >= 9)
                     {

@@ -29,8 +29,7 @@ namespace Assets.Code.PowerPlants
         {
             thermoprod = 0f;
 
-            Scene scene3 = SceneManager.GetActiveScene();
-            if (scene3.name == "scene3")
+            if (SceneManager.GetActiveScene().name == "scene3")
             {
                 t1Bool = true;
                 t3Bool = false;

@@ -22,13 +22,11 @@ namespace Assets.Code.PowerPlants
         {
             upgradecost = 2000;
             turbinesnumber = 0;
-            Scene activeScene = SceneManager.GetActiveScene();
-            if (activeScene.name == "scene3")
+            if (SceneManager.GetActiveScene().name == "scene3")
             {
                 turbinesnumber =  0;
             }
-            Scene activeScene1 = SceneManager.GetActiveScene();
-            if (activeScene1.name == "scene4")
+            if (SceneManager.GetActiveScene().name == "scene4")
             {
                 turbinesnumber =  0;
             }

@@ -22,26 +22,22 @@ namespace Assets.Code.PowerPlants
         void Start()
         {
             i = 1;
-            Scene activeScene = SceneManager.GetActiveScene();
-            if (activeScene.name == "scene1")
+            if (SceneManager.GetActiveScene().name == "scene1")
             {
                 turbine2.isOn = false;
             }
             turbine3.isOn = false;
-            Scene activeScene1 = SceneManager.GetActiveScene();
-            if (activeScene1.name == "scene2")
+            if (SceneManager.GetActiveScene().name == "scene2")
             {
                 turbine2.isOn = false;
             }
             turbine3.isOn = false;
-            Scene activeScene2 = SceneManager.GetActiveScene();
-            if (activeScene2.name == "scene3")
+            if (SceneManager.GetActiveScene().name == "scene3")
             {
                 turbine2.isOn = false;
             }
             turbine3.isOn = false;
-            Scene activeScene3 = SceneManager.GetActiveScene();
-            if (activeScene3.name == "scene4")
+            if (SceneManager.GetActiveScene().name == "scene4")
             {
                 turbine2.isOn = false;
             }

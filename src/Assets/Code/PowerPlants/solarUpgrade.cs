@@ -33,8 +33,7 @@ namespace Assets.Code.PowerPlants
         void Update()
         {
             if (panelsnumber == 8) { upgrade.interactable = false; }
-            Scene activeScene = SceneManager.GetActiveScene();
-            if (activeScene.name == "scene1")
+            if (SceneManager.GetActiveScene().name == "scene1")
             {
                 if ((Level1_Stages.stage == 1 && TimeManager.gametime >= 4) || (Level1_Stages.stage > 1))
                 {

@@ -35,8 +35,7 @@ namespace Assets.Code.PowerPlants
             turbine2.isOn = false;
             turbine1.isOn = false;
             i = 1;
-            Scene scene3 = SceneManager.GetActiveScene();
-            if (scene3.name == "scene3")
+            if (SceneManager.GetActiveScene().name == "scene3")
             {
                 turbine2.isOn = false;
                 Background2.sprite = off;
@@ -69,16 +68,14 @@ namespace Assets.Code.PowerPlants
             }
             if ((StateManager.activeState is PlayState) && (i == 1))
             {
-                Scene scene3 = SceneManager.GetActiveScene();
-                if (scene3.name == "scene3")
+                if (SceneManager.GetActiveScene().name == "scene3")
                 {
                     i = 2;
                     turbine1.isOn = true;
                     turbine3.isOn = false;
                     Background1.sprite = on;
-                    Scene scene2 = SceneManager.GetActiveScene();
 
-                    if (scene2.name == "scene4" || SceneManager.GetActiveScene().name == "scene2")
+                    if (SceneManager.GetActiveScene().name == "scene4" || SceneManager.GetActiveScene().name == "scene2")
                     {
                         turbine2.isOn = true;
                         Background1.sprite = on;

@@ -19,30 +19,26 @@ namespace Assets.Code.Scripts
 
         public void Update()
         {
-            Scene actualScene = SceneManager.GetActiveScene();
-            if (actualScene.name == "scene1")
+            if (SceneManager.GetActiveScene().name == "scene1")
             {
                 producedEnergy = hydro.ControlPanel() + thermo.ControlPanel() + solar.ControlPanel();
             }
             else
             {
 
-                Scene actualScene2 = SceneManager.GetActiveScene();
-                if (actualScene2.name == "scene2")
+                if (SceneManager.GetActiveScene().name == "scene2")
                 {
                     producedEnergy = hydro.ControlPanel() + thermo.ControlPanel();
                 }
                 else
                 {
-                    Scene actualScene3 = SceneManager.GetActiveScene();
-                    if (actualScene3.name == "scene3")
+                    if (SceneManager.GetActiveScene().name == "scene3")
                     {
                         producedEnergy = hydro.ControlPanel() + thermo.ControlPanel() + solar.ControlPanel() + wind.ControlPanel() + bio.ControlPanel();
                     }
                     else
                     {
-                        Scene actualScene4 = SceneManager.GetActiveScene();
-                        if (actualScene4.name == "scene4")
+                        if (SceneManager.GetActiveScene().name == "scene4")
                         {
                             producedEnergy = hydro.ControlPanel() + thermo.ControlPanel() + solar.ControlPanel() + wind.ControlPanel() + bio.ControlPanel();
                         }

@@ -16,8 +16,7 @@ namespace Assets.Code.Scripts
         void Update()
         {
 
-            Scene actualScene = SceneManager.GetActiveScene();
-            if (actualScene.name == "scene1")
+            if (SceneManager.GetActiveScene().name == "scene1")
             {
                  if (TimeManager.gametimeDecimal == 17.0M && stage == 0)
                 {

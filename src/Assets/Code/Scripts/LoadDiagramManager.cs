@@ -20,8 +20,7 @@ namespace Assets.Code.Scripts
         {
             if (LoadDiagram.diagramaCarga.TryGetValue(TimeManager.gametimeDecimalpairs, out rawenergyLoad))
             {
-                Scene actualScene = SceneManager.GetActiveScene();
-                if (actualScene.name == "scene1")
+                if (SceneManager.GetActiveScene().name == "scene1")
                 {
                     if (Level1_Stages.stage == 0)
                     {
@@ -49,8 +48,7 @@ namespace Assets.Code.Scripts
                 }
                 else
                 {
-                    Scene actualScene2 = SceneManager.GetActiveScene();
-                    if (actualScene2.name == "scene3")
+                    if (SceneManager.GetActiveScene().name == "scene3")
                     {
                         loadDiagram = (rawenergyLoad) - 2.3f;
                         i = 3;
@@ -60,8 +58,7 @@ namespace Assets.Code.Scripts
                 }
 
 
-                Scene actualScene3 = SceneManager.GetActiveScene();
-                if (actualScene3.name == "scene1")
+                if (SceneManager.GetActiveScene().name == "scene1")
                 {
                     if (Level1_Stages.stage == 1 && k == 0)
                     {

@@ -34,14 +34,12 @@ namespace Assets.Code.Scripts
 
         public void Update()
         {
-            Scene actualScene = SceneManager.GetActiveScene();
-            if (actualScene.name == "scene1")
+            if (SceneManager.GetActiveScene().name == "scene1")
             {
                 headStart = 8;
             }
 
-            Scene actualScene3 = SceneManager.GetActiveScene();
-            if (actualScene3.name == "scene3")
+            if (SceneManager.GetActiveScene().name == "scene3")
             {
                 headStart = 2;
             }
