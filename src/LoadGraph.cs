@@ -7,13 +7,13 @@ public class LoadGraph : MonoBehaviour {
     // Use this for initialization
     float i;
     void Start () {
-        InvokeRepeating("Example", 0.1f, 0.1f);
+        InvokeRepeating("MoveGraph", 0.1f, 0.1f);
         i = 1f;
 
 
     }
 	
-	void Example () {
+	void MoveGraph () {
         if (SceneManager.GetActiveScene().name == "scene1")
         {
             transform.localPosition = new Vector3(-123.9f - i, 69.5f, 0.0f);

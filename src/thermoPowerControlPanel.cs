@@ -131,7 +131,7 @@ public class thermoPowerControlPanel : MonoBehaviour
 
     }
 
-    private void ChangeTemperatureEverySecond3_test()
+    private void ChangeTemperatureEveryFrame3()
     {
 
 
@@ -162,7 +162,7 @@ public class thermoPowerControlPanel : MonoBehaviour
 
         if (StateManager.activeState is BeginState)
         {
-            ChangeTemperatureEverySecond3_test();
+            ChangeTemperatureEveryFrame3();
         }
 
 

@@ -9,17 +9,17 @@ namespace Assets.Code.Interfaces
 
         private Image image;
 
-        private float green;
         private float red;
-        private float blue;
+        private float greenAndBlue;
+        private float opacity;
         private int i;
         // Use this for initialization
         void Start()
         {
             image = GetComponent<Image>();
             i = 0;
-            blue = 0.0f;
-            green = 1.0f;
+            opacity = 0.0f;
+            red = 1.0f;
         }
 
         // Update is called once per frame
@@ -39,16 +39,16 @@ namespace Assets.Code.Interfaces
                 CancelInvoke("alarm2");
                 CancelInvoke("alarm3");
                 CancelInvoke("alarm4");
-                blue = 0f;
+                opacity = 0f;
                 i = 1;
             }
-            image.color = new Color(green, red, red, blue);
+            image.color = new Color(red, greenAndBlue, greenAndBlue, opacity);
         }
 
         void alarm()
         {
-            blue += 0.002f;
-            if (blue >= 0.3)
+            opacity += 0.002f;
+            if (opacity >= 0.3)
             {
                 Invoke("alarm2", 0);
             }
@@ -61,8 +61,8 @@ namespace Assets.Code.Interfaces
 
         void alarm3()
         {
-            blue -= 0.002f;
-            if (blue <= 0f)
+            opacity -= 0.002f;
+            if (opacity <= 0f)
             {
                 Invoke("alarm4", 0);
             }

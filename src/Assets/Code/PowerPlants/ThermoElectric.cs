@@ -121,13 +121,13 @@ namespace Assets.Code.PowerPlants
 
                     quota = quota - gasto;
 
-            float round = (float)quota;
+            float coal = (float)quota;
 
 
 
 
 
-            return round; 
+            return coal; 
         }
 
 
